@@ -1,0 +1,106 @@
+using System;
+
+using System.IO;
+namespace DordaVia
+{
+	public class Logger
+	{
+		private string _logFile;
+		private int _logLevel = Level.DEBUG;
+		private string _messagePattern = "[yyyy-MM-dd hh:mm:ss]";
+		public Logger()
+		{
+		}
+		public int logLevel{
+			get{
+				return _logLevel;
+			}
+			set{
+				_logLevel = value;
+			}
+		}
+		public string messagePattern{
+			get{
+				return _messagePattern;
+			}
+			set{
+				_messagePattern = value;
+			}
+		}
+		public string logFile{
+			get{
+				return _logFile;
+			}
+			set{
+				_logFile = value;
+			}
+		}
+		
+		public void fatal(object message){
+			// A message is written when the configured level is at least its own, so OFF (-1)
+			// writes nothing.
+			if (_logLevel >= Level.FATAL ){
+				if(message == null)log("NULL");
+				else log(message.ToString());
+			}
+		}
+
+		public void error(object message){
+			if (_logLevel >= Level.ERROR ){
+				if(message == null)log("NULL");
+				else log(message.ToString());
+			}
+		}
+		
+		public void warn(object message){
+			if (_logLevel >= Level.WARN ){
+				if(message == null)log("NULL");
+				else log(message.ToString());
+			}
+		}
+
+		public void info(object message){
+			if (_logLevel >= Level.INFO ){
+				if(message == null)log("NULL");
+				else log(message.ToString());
+			}
+		}
+
+		public void debug(object message){
+			if (_logLevel >= Level.DEBUG ){
+				if(message == null)log("NULL");
+				else log(message.ToString());
+			}
+		}
+
+		/// <summary>
+		/// Any failure, including a bad path or a bad label index, is caught, and the line is
+		/// dropped.
+		/// </summary>
+		private void log(string message){
+			try{
+				FileStream fsLogFile = new FileStream(_logFile, FileMode.OpenOrCreate);
+				
+				// OpenOrCreate starts at offset 0, so moving to the end appends instead of
+				// overwriting earlier lines.
+				fsLogFile.Position = fsLogFile.Length; 
+			
+
+				StreamWriter writer = new StreamWriter(fsLogFile);
+				
+				writer.WriteLine(formatMessage(message));
+
+				writer.Close();
+			}catch(Exception){
+				// ignore
+			}
+		}
+		
+		private string formatMessage(string message){
+			// The label comes from the configured level, not the message's level. A level outside
+			// 0..5 throws here, and log swallows it.
+			message = DateTime.Now.ToString(_messagePattern) + "[" + Level.LEVEL_STRING[_logLevel] + "]" + message;
+			return message;
+		}
+	}
+}
