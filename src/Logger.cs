@@ -7,6 +7,7 @@ namespace DordaVia
 	{
 		private string _logFile;
 		private int _logLevel = Level.DEBUG;
+		private int _messageLevel;
 		private string _messagePattern = "[yyyy-MM-dd hh:mm:ss]";
 		public Logger()
 		{
@@ -40,6 +41,7 @@ namespace DordaVia
 			// A message is written when the configured level is at least its own, so OFF (-1)
 			// writes nothing.
 			if (_logLevel >= Level.FATAL ){
+				_messageLevel = Level.FATAL;
 				if(message == null)log("NULL");
 				else log(message.ToString());
 			}
@@ -47,6 +49,7 @@ namespace DordaVia
 
 		public void error(object message){
 			if (_logLevel >= Level.ERROR ){
+				_messageLevel = Level.ERROR;
 				if(message == null)log("NULL");
 				else log(message.ToString());
 			}
@@ -54,6 +57,7 @@ namespace DordaVia
 		
 		public void warn(object message){
 			if (_logLevel >= Level.WARN ){
+				_messageLevel = Level.WARN;
 				if(message == null)log("NULL");
 				else log(message.ToString());
 			}
@@ -61,6 +65,7 @@ namespace DordaVia
 
 		public void info(object message){
 			if (_logLevel >= Level.INFO ){
+				_messageLevel = Level.INFO;
 				if(message == null)log("NULL");
 				else log(message.ToString());
 			}
@@ -68,13 +73,14 @@ namespace DordaVia
 
 		public void debug(object message){
 			if (_logLevel >= Level.DEBUG ){
+				_messageLevel = Level.DEBUG;
 				if(message == null)log("NULL");
 				else log(message.ToString());
 			}
 		}
 
 		/// <summary>
-		/// Any failure, including a bad path or a bad label index, is caught, and the line is
+		/// Any failure, such as a bad path, is caught, and the line is
 		/// dropped.
 		/// </summary>
 		private void log(string message){
@@ -97,9 +103,8 @@ namespace DordaVia
 		}
 		
 		private string formatMessage(string message){
-			// The label comes from the configured level, not the message's level. A level outside
-			// 0..5 throws here, and log swallows it.
-			message = DateTime.Now.ToString(_messagePattern) + "[" + Level.LEVEL_STRING[_logLevel] + "]" + message;
+			// The label comes from the message's own level.
+			message = DateTime.Now.ToString(_messagePattern) + "[" + Level.LEVEL_STRING[_messageLevel] + "]" + message;
 			return message;
 		}
 	}

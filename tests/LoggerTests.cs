@@ -12,6 +12,23 @@ public class LoggerTests
 	}
 
 	[Fact]
+	public void writesOnlyLinesAtOrBelowLevelWithTheirOwnLabel(){
+		string file = Path.GetTempFileName();
+		File.WriteAllText(file, "earlier\n");
+		Logger logger = new Logger();
+		logger.logFile = file;
+		logger.logLevel = Level.WARN;
+		logger.messagePattern = "'<>'";
+		logger.fatal("f");
+		logger.error(null);
+		logger.warn("w");
+		logger.info("i");
+		logger.debug("d");
+		Assert.Equal(new[]{"earlier", "<>[FATAL]f", "<>[ERROR]NULL", "<>[WARN]w"}, File.ReadAllLines(file));
+		File.Delete(file);
+	}
+
+	[Fact]
 	public void offAndBadPathWriteNothingAndThrowNothing(){
 		string file = Path.GetTempFileName();
 		Logger logger = new Logger();
