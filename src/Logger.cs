@@ -8,7 +8,7 @@ namespace DordaVia
 		private string _logFile;
 		private int _logLevel = Level.DEBUG;
 		private int _messageLevel;
-		private string _messagePattern = "[yyyy-MM-dd hh:mm:ss]";
+		private string _messagePattern = "[yyyy-MM-dd HH:mm:ss]";
 		public Logger()
 		{
 		}
@@ -85,7 +85,7 @@ namespace DordaVia
 		/// </summary>
 		private void log(string message){
 			try{
-				FileStream fsLogFile = new FileStream(_logFile, FileMode.OpenOrCreate);
+				using FileStream fsLogFile = new FileStream(_logFile, FileMode.OpenOrCreate);
 				
 				// OpenOrCreate starts at offset 0, so moving to the end appends instead of
 				// overwriting earlier lines.

@@ -25,6 +25,11 @@ public class LoggerTests
 		logger.info("i");
 		logger.debug("d");
 		Assert.Equal(new[]{"earlier", "<>[FATAL]f", "<>[ERROR]NULL", "<>[WARN]w"}, File.ReadAllLines(file));
+		Logger plain = new Logger();
+		plain.logFile = file;
+		plain.error("e");
+		DateTime written = DateTime.ParseExact(File.ReadAllLines(file)[4].Substring(0, 21), "[yyyy-MM-dd HH:mm:ss]", null);
+		Assert.True(Math.Abs((DateTime.Now - written).TotalMinutes) < 1);
 		File.Delete(file);
 	}
 
