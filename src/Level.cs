@@ -22,7 +22,7 @@ namespace DordaVia
 		/// (OFF) when nothing matches.
 		/// </summary>
 		public static int getLeverByName(string levelName){
-			int ret = -1;
+			int ret = OFF;
 
 			for(int i=0;i<LEVEL_STRING.Length;i++){
 				if(levelName.ToUpper().Trim().Equals(LEVEL_STRING[i])){
