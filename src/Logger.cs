@@ -104,8 +104,7 @@ namespace DordaVia
 		
 		private string formatMessage(string message){
 			// The label comes from the message's own level.
-			message = DateTime.Now.ToString(_messagePattern) + "[" + Level.LEVEL_STRING[_messageLevel] + "]" + message;
-			return message;
+			return DateTime.Now.ToString(_messagePattern) + "[" + Level.LEVEL_STRING[_messageLevel] + "]" + message;
 		}
 	}
 }
